@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using testlinq;
 using Xunit;
@@ -17,5 +18,17 @@ public class RelationshipTests
         Assert.Same(order, customs.Orders);
 
         Assert.Throws<ConstraintException>(() => InternationalOrders.CreateInternationalOrders(2, null, 0m));
+    }
+
+    [Fact]
+    public void AKeyIsGuardedOnceTheOrderIsAttached()
+    {
+        using (var context = JobTests.Open("keys"))
+        {
+            Orders order = Orders.CreateOrders(1);
+            context.CreateObjectSet<Orders>().Attach(order);
+            order.OrderID = 1;
+            Assert.Throws<InvalidOperationException>(() => order.OrderID = 2);
+        }
     }
 }
